@@ -1,0 +1,193 @@
+using UnityEngine;
+
+public class ScoreBoard : MonoBehaviour
+{
+	
+	public GUISkin MySkin;
+	int checkpoint;
+	
+	int check_winner_number;
+	int check_winner_number_AI;
+	
+	int total_number;
+	int total_number1;
+	int total_winner_number;
+	
+	bool checkT;
+	bool checkT1;
+	
+	bool winner_number;
+	bool winner;
+	bool button;
+	
+	bool show_text;
+	bool show_time;
+	
+    float time;
+	float text_time;
+	
+    float timer;
+    float minute;
+	
+	public Texture Time_Now;
+	public Texture Number_Win;
+	
+	public Texture Background_Win;
+	
+	public Texture Button_Home;
+	public Texture Button_Exit;
+	public Texture Button_Retry;
+	public Texture Button_Menu;
+	
+	void Start()
+	{
+		time = 3.0f;
+		text_time = 0.0f;
+		total_number = 0;
+		total_number1 = 0;
+		total_winner_number = 0;	
+		
+		checkpoint = 0;
+		check_winner_number =0;
+		check_winner_number_AI = 0;
+		
+		checkT = false;
+		checkT1 = false;
+		
+		winner_number = false;
+		winner = false;
+		button = false;
+		show_time = false;
+	}
+	
+	void check()
+	{
+		checkpoint = 1;
+	}
+	
+	void check1()
+	{
+		checkpoint = 0;
+	}
+	
+	
+	void check_winner(int number)
+	{
+		check_winner_number = 1;
+		total_number += number;
+	}
+	
+	void check_winner_AI(int numberAI)
+	{
+		check_winner_number_AI=1;
+		total_number1 += numberAI;
+		
+	}
+	
+	void Update()
+	{	
+		text_time += Time.deltaTime;
+		
+		if(text_time <=3.0f)
+		{
+			show_text = true;
+		}
+		else
+		{
+			show_text = false;
+		}
+		
+		total_winner_number = total_number + total_number1;
+		
+		winner_number = true;
+		button = true;
+		
+		
+		if(checkpoint == 1)
+		{
+			time -= Time.deltaTime;
+			checkT = true;
+			
+			
+			if(time <= 0)
+			{
+				checkT = false;
+				checkpoint = 0;
+				time = 3.0f;
+			}
+		}
+		
+		
+		if(check_winner_number == 1)
+		{
+			winner = true;
+			button = false;
+			show_time = false;
+		}
+	}
+	
+	void OnGUI()
+	{
+		GUI.skin = MySkin;
+		GUI.backgroundColor = Color.clear;
+		
+		if(checkT == true)
+		{
+			GUI.Label(new Rect(Screen.width/2 - 160,Screen.height - 400,0,0),"Touch For Reverse", "scoreboard");
+		}
+		
+		if(show_time == true)
+		{
+			GUI.Label(new Rect(Screen.width/2 + 280,Screen.height - 580,0,0),timer.ToString(), "gui");
+		}
+		
+		if(winner_number == true)
+		{
+			GUI.Label(new Rect(Screen.width/2+400,Screen.height - 625, 200,300),Number_Win);
+			
+			
+			
+			if(button == true)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-700,Screen.height - 100,100,100),Button_Home))
+				{
+					Application.LoadLevel("Menu");
+					
+				}
+				if(GUI.Button(new Rect(Screen.width/2-600,Screen.height - 100,100,100),Button_Exit))
+				{
+					Application.Quit();
+				}
+				
+			}
+		}
+		
+		if( show_text == true)
+		{
+			GUI.Label(new Rect(Screen.width/2 - 160,Screen.height - 400,0,0),"xxxxx", "scoreboard");
+		}
+		
+		
+		
+		if(winner == true)
+		{
+			GUI.Label(new Rect(Screen.width/2-300,Screen.height/2-200,600, 500),Background_Win);
+			GUI.Label(new Rect(Screen.width/2-100,Screen.height/2-100,0,0),"Number :"+total_winner_number.ToString(), "scoreboard");
+			
+			if(GUI.Button(new Rect(Screen.width/2-150,Screen.height-320,100,100), Button_Home))
+			{
+				Application.LoadLevel("Menu");
+			}
+			
+			if(GUI.Button(new Rect(Screen.width/2-50,Screen.height-320,100,100), Button_Exit))
+			{
+				Application.Quit();
+			}
+			
+			if(GUI.Button(new Rect(Screen.width/2+50,Screen.height-320,100,100), Button_Retry))
+			{
+				Application.LoadLevel("Scene_3");
+			}
+		}
+	}
+}
