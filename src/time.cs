@@ -25,13 +25,13 @@ public class time : MonoBehaviour
     void OnGUI()
     {
         guiTime = Time.time - startingTime;
-        print(Time.time + " : " + startingTime + ":" + displaySeconds);
         if (useTimer)
         {
             // CeilToInt rounds up. For example, with countdownTime 10 and 3.2 s elapsed, 6.8
             // becomes 7.
             displaySeconds = Mathf.CeilToInt(countdownTime - guiTime);
         }
+        print(Time.time + " : " + startingTime + ":" + displaySeconds);
 
         if (displaySeconds <= 0)
         {
