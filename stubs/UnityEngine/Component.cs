@@ -46,7 +46,7 @@ namespace UnityEngine
 	{
 		public static void print(object message)
 		{
-			Console.WriteLine(message);
+			Debug.Log(message);
 		}
 	}
 
