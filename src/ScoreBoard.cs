@@ -68,6 +68,7 @@ public class ScoreBoard : MonoBehaviour
 	void check1()
 	{
 		checkpoint = 0;
+		checkT = false;
 	}
 	
 	

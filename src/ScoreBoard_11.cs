@@ -72,6 +72,7 @@ public class ScoreBoard_11 : MonoBehaviour
 	void check1()
 	{
 		checkpoint = 0;
+		checkT = false;
 	}
 	
 	
@@ -194,7 +195,7 @@ public class ScoreBoard_11 : MonoBehaviour
 			GUI.Label(new Rect(Screen.width/2-300,Screen.height/2-200,600, 500),Background_Win);
 			GUI.Label(new Rect(Screen.width/2-70,Screen.height/2-140,0,0),"No. "+total_winner_number.ToString(), "scoreboard");
 			
-			if (adMobTimeAfterEnd >= -1.0f) 
+			if (adMobTimeAfterEnd >= -1.0f && Event.current.type == EventType.Repaint) 
 			{
 				adMobTimeAfterEnd -= Time.deltaTime;
 			}

@@ -88,12 +88,13 @@ public class ScoreBoard_8 : MonoBehaviour
         checkpoint = 1;
     }
     /// <summary>
-    /// Sent when any other collider enters a checkpoint. It stops the prompt countdown and leaves
-    /// time where it was.
+    /// Sent when any other collider enters a checkpoint. It hides the prompt, stops its countdown
+    /// and leaves time where it was.
     /// </summary>
     void check1()
     {
         checkpoint = 0;
+        checkT = false;
     }
 
     /// <summary>
@@ -216,7 +217,7 @@ public class ScoreBoard_8 : MonoBehaviour
 
             // This countdown advances only while the panel is drawn. isAdShow makes sure the
             // interstitial request is sent once.
-            if (adMobTimeAfterEnd >= -1f)
+            if (adMobTimeAfterEnd >= -1f && Event.current.type == EventType.Repaint)
                 adMobTimeAfterEnd -= Time.deltaTime;
             else if (!isAdShow && adMobTimeAfterEnd < -1f)
             {

@@ -51,7 +51,7 @@ public class ScoreBoard_9 : MonoBehaviour
     public Texture Button_Brake;
     
     /// <summary>
-    /// Starts at 1 and must fall below -1 through OnGUI calls before the ad is requested.
+    /// Starts at 1 and must fall below -1 through OnGUI's Repaint calls before the ad is requested.
     /// </summary>
     float adMobTimeAfterEnd = 1f;
 
@@ -87,12 +87,13 @@ public class ScoreBoard_9 : MonoBehaviour
         checkpoint = 1;
     }
     /// <summary>
-    /// Called for non-player colliders entering a checkpoint. It stops the prompt timer but keeps
-    /// the time left.
+    /// Called for non-player colliders entering a checkpoint. It hides the prompt and stops its
+    /// timer but keeps the time left.
     /// </summary>
     void check1()
     {
         checkpoint = 0;
+        checkT = false;
     }
 
     /// <summary>
@@ -212,7 +213,7 @@ public class ScoreBoard_9 : MonoBehaviour
 
             // The ad delay only runs while the panel is drawn, and isAdShow limits the request to
             // one.
-            if (adMobTimeAfterEnd >= -1f)
+            if (adMobTimeAfterEnd >= -1f && Event.current.type == EventType.Repaint)
                 adMobTimeAfterEnd -= Time.deltaTime;
             else if (!isAdShow && adMobTimeAfterEnd < -1f)
             {

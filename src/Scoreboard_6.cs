@@ -247,6 +247,7 @@ public class ScoreBoard_6 : MonoBehaviour {
 	{
 
 		checkpoint = 0;
+		checkT = false;
 
 		
 
@@ -461,7 +462,7 @@ public class ScoreBoard_6 : MonoBehaviour {
 			GUI.Label( new Rect(Screen.width/2-70, Screen.height/2-140, 0, 0), "No. " + total_winner_number.ToString(),"scoreboard");
 				
 				
-				if(adMobTimeAfterEnd >= -1)
+				if(adMobTimeAfterEnd >= -1 && Event.current.type == EventType.Repaint)
 					adMobTimeAfterEnd -= Time.deltaTime;
 				else if(!isAdShow && adMobTimeAfterEnd < -1)
 				{

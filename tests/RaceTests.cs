@@ -21,7 +21,7 @@ public class RaceTests : Play
 		Assert.True(Shows("Touch For Reverse"));
 		Run("enter Checkpoint AI", "wait 4");
 		Assert.Equal(1, Printed("xxxx"));
-		Assert.True(Shows("Touch For Reverse"));
+		Assert.False(Shows("Touch For Reverse"));
 	}
 
 	[Fact]
@@ -31,8 +31,8 @@ public class RaceTests : Play
 		new GameObject("Idle").AddComponent<time>().countdownTime = 60;
 		float start = Time.time + 0.25f;
 		Run("wait 1.25");
-		Assert.Equal(1, Printed(Time.time + " : " + start + ":59"));
-		Assert.Equal(1, Printed(Time.time + " : 0:0"));
+		Assert.Equal(2, Printed(Time.time + " : " + start + ":59"));
+		Assert.Equal(2, Printed(Time.time + " : 0:0"));
 	}
 
 	public static IEnumerable<object[]> Countdowns = Tracks.Select(t => new object[] { t[0], "gui", new[] { "5", "4", "3", "2", "1", "Go !!!" } })
@@ -69,11 +69,11 @@ public class RaceTests : Play
 
 	[Theory]
 	[MemberData(nameof(AllTracks))]
-	public void Check1StopsThePromptTimerUntilTheNextCheck(string level)
+	public void Check1HidesThePromptAndStopsItsTimerUntilTheNextCheck(string level)
 	{
 		Load(level);
 		Run("wait 7", "send ScoreBoard check", "wait 1", "send ScoreBoard check1", "wait 4");
-		Assert.True(Shows("Touch For Reverse"));
+		Assert.False(Shows("Touch For Reverse"));
 		Run("send ScoreBoard check", "wait 1.75");
 		Assert.True(Shows("Touch For Reverse"));
 		Run("wait 0.25");

@@ -66,10 +66,12 @@ namespace UnityEngine
 			{
 				component.Call("Update", null);
 			}
-			GUI.drawn = new List<Drawn>();
-			foreach (Component component in Active())
+			// OnGUI runs for each event, a Layout before each: MouseUp in a frame with a press, then Repaint.
+			foreach (EventType type in press != null ? new[] { EventType.MouseUp, EventType.Repaint } : new[] { EventType.Repaint })
 			{
-				component.Call("OnGUI", null);
+				OnGUI(EventType.Layout);
+				GUI.drawn = new List<Drawn>();
+				OnGUI(type);
 			}
 			clicked = null;
 			press = null;
@@ -80,6 +82,15 @@ namespace UnityEngine
 			if (Application.levelAsked)
 			{
 				LoadLevel(Application.loadedLevelName);
+			}
+		}
+
+		static void OnGUI(EventType type)
+		{
+			Event.current = new Event { type = type };
+			foreach (Component component in Active())
+			{
+				component.Call("OnGUI", null);
 			}
 		}
 
