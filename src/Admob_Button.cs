@@ -9,9 +9,9 @@ public class Admob_Button : MonoBehaviour {
 	
 	}
 
-    public void Admob_Popup(bool disable)
+    public void Admob_Popup(bool show)
     {
-        if (disable == false)
+        if (show == false)
         {
             admob.SetActive(false);
         }
